@@ -6,7 +6,7 @@ public class SceneTests
 {
 	readonly Scene scene = new Scene();
 
-	// The OSD's block for the box, or with child set, for BoxChild.
+	// The OSD's text 60 frames after a click, split into the box's block and BoxChild's.
 	string[] Blocks(string label)
 	{
 		return scene.Click(label).Split("BoxChild Transform Class methods");

@@ -28,9 +28,8 @@ public class Scene
 		buttons.OSDobj = osdObj;
 		mover = scripts.AddComponent<Vector3Test>();
 		mover.boxObj = box;
-		buttons.Main();
-		mover.Main();
-		osd.Main();
+		buttons.Start();
+		osd.Start();
 	}
 
 	public void Frame(string click)

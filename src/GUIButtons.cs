@@ -10,7 +10,6 @@ public class GUIButtons : MonoBehaviour
 	
 	public GUIButtons()  
 	{
-		screenW = Screen.width;
 	}
 	
 	/// <summary>
@@ -23,7 +22,7 @@ public class GUIButtons : MonoBehaviour
 		if (GUI.Button(new Rect(10,5,100,40),"Rotate Around"))
 		{
 			boxObj.transform.position = new Vector3(0,0,0);
-			boxObj.transform.rotation = new Quaternion(0,0,0,0);
+			boxObj.transform.rotation = new Quaternion(0,0,0,1);
 			Vector3Test.button2 = false;	
 			Vector3Test.button3 = false;
 			// Each button sets exactly one mode flag, so Vector3Test.Update runs only one motion
@@ -36,7 +35,7 @@ public class GUIButtons : MonoBehaviour
 		if (GUI.Button(new Rect(120,5,100,40),"lerp animation"))
 		{
 			boxObj.transform.position = new Vector3(0,0,0);
-			boxObj.transform.rotation = new Quaternion(0,0,0,0);
+			boxObj.transform.rotation = new Quaternion(0,0,0,1);
 			Vector3Test.button2 = true;
 			Vector3Test.button3 = false;
 			Vector3Test.button1 = false;
@@ -47,7 +46,7 @@ public class GUIButtons : MonoBehaviour
 		if (GUI.Button(new Rect(230,5,100,40),"Detach Child"))
 		{
 			boxObj.transform.position = new Vector3(0,0,0);
-			boxObj.transform.rotation = new Quaternion(0,0,0,0);
+			boxObj.transform.rotation = new Quaternion(0,0,0,1);
 			Vector3Test.button2 = false;
 			// This mode acts once: Vector3Test clears button3 after the first frame that sees it.
 			Vector3Test.button3 = true;
@@ -59,7 +58,7 @@ public class GUIButtons : MonoBehaviour
 		if (GUI.Button(new Rect(340,5,150,40),"Rotate 25 degrees/sec"))
 		{
 			boxObj.transform.position = new Vector3(0,0,0);
-			boxObj.transform.rotation = new Quaternion(0,0,0,0);
+			boxObj.transform.rotation = new Quaternion(0,0,0,1);
 			Vector3Test.button2 = false;
 			Vector3Test.button3 = false;
 			Vector3Test.button1 = false;
@@ -67,7 +66,8 @@ public class GUIButtons : MonoBehaviour
 		}
 	}
 	
-	public void Main()
+	public void Start()
 	{
+		screenW = Screen.width;
 	}
 }

@@ -13,7 +13,7 @@ public class OSD : MonoBehaviour
 	{
 	}
 	
-	public void Main()
+	public void Start()
 	{
 		textComponent = (GUIText)gameObject.GetComponent(typeof(GUIText));
 	}

@@ -182,14 +182,13 @@ namespace UnityEngine
 			set { localPosition = parent == null ? value : Turn((N.Vector3)value - parent.position, N.Quaternion.Inverse(parent.rotation)); }
 		}
 
-		// A quaternion of length 0 stands for no rotation.
 		public Quaternion rotation
 		{
 			get { return parent == null ? localRotation : parent.rotation * localRotation; }
 			set
 			{
 				N.Quaternion world = value;
-				world = world.Length() == 0 ? N.Quaternion.Identity : N.Quaternion.Normalize(world);
+				world = N.Quaternion.Normalize(world);
 				localRotation = parent == null ? world : N.Quaternion.Inverse(parent.rotation) * world;
 			}
 		}

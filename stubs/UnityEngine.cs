@@ -187,8 +187,7 @@ namespace UnityEngine
 			get { return parent == null ? localRotation : parent.rotation * localRotation; }
 			set
 			{
-				N.Quaternion world = value;
-				world = N.Quaternion.Normalize(world);
+				N.Quaternion world = N.Quaternion.Normalize(value);
 				localRotation = parent == null ? world : N.Quaternion.Inverse(parent.rotation) * world;
 			}
 		}

@@ -27,7 +27,7 @@ public class Vector3Test : MonoBehaviour
 		}
 		if (button3)
 		{
-			DestroyChild();
+			DetachChild();
 			// Clearing the flag here makes the detach run once per button press.
 			button3 = false;
 		}
@@ -50,7 +50,7 @@ public class Vector3Test : MonoBehaviour
 		boxObj.transform.position = Vector3.Lerp(boxObj.transform.position, new Vector3(1,-1,1), (Time.deltaTime)/2);
 	}
 	
-	public void DestroyChild()
+	public void DetachChild()
 	{
 		// Find searches direct children by name, so it returns null once the child is detached.
 		Transform child = boxObj.transform.Find("BoxChild");

@@ -40,14 +40,14 @@ public class Vector3Test : MonoBehaviour
 	public void Vector3RotateAround()
 	{
 		// Turns 20 degrees per second about the (1,1,1) axis through the origin.
-		boxObj.transform.RotateAround((new Vector3(0,0,0)), new Vector3(1,1,1), 20*Time.deltaTime);
+		boxObj.transform.RotateAround(new Vector3(0,0,0), new Vector3(1,1,1), 20*Time.deltaTime);
 	}
 	
 	public void Vector3Lerp()
 	{
 		// Each frame covers deltaTime/2 of the remaining distance, about 0.83% at 60 fps. The box
 		// slows as it nears (1,-1,1) and never quite reaches it.
-		boxObj.transform.position = Vector3.Lerp(boxObj.transform.position, new Vector3(1,-1,1), (Time.deltaTime)/2);
+		boxObj.transform.position = Vector3.Lerp(boxObj.transform.position, new Vector3(1,-1,1), Time.deltaTime/2);
 	}
 	
 	public void DetachChild()
